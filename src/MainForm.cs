@@ -5,11 +5,9 @@ using System.Text;
 
 using Tekla.Structures.Drawing.UI;
 using cs_net_lib;
-using Tekla.Structures.Plugins;
 using Tekla.Structures.Drawing;
 using TSD = Tekla.Structures.Drawing;
 using Tekla.Structures.Model;
-using Tekla.Structures.Model.UI;
 using Tekla.Structures.Geometry3d;
 using T3D = Tekla.Structures.Geometry3d;
 using Tekla.Structures;

@@ -6,12 +6,10 @@ using T3D = Tekla.Structures.Geometry3d;
 using Tekla.Structures.Model;
 using Tekla.Structures.Geometry3d;
 using Tekla.Structures;
-using TSP = Tekla.Structures.Plugins;
 
 using cs_net_lib;
 using cs_net_lib.Solid;
 
-using Tekla.Structures.Plugins;
 using System.Collections;
 using System.IO;
 using CS_Create_Multiple_Sections_In_Drawings_DR004;

@@ -115,7 +115,7 @@ namespace CS_Create_Multiple_Sections_In_Drawings_DR004
 
         /// <summary>
         /// These label, offset, depth and line-type controls are hidden but still bound, so their
-        /// saved values keep passing into SectionCreator.
+        /// saved values keep passing into SectionViewCreator2.
         /// </summary>
         private void setFormView()
         {
@@ -151,7 +151,7 @@ namespace CS_Create_Multiple_Sections_In_Drawings_DR004
                 {
                     // The hidden combo boxes are still read here. With no item selected,
                     // SelectedIndex is -1.
-                    SectionCreator theSections = new SectionCreator(viewTypesComboBox.SelectedIndex, inOutTextBox.Text, offsetTextBox.Text, viewDirectionComboBox.SelectedIndex, depthTextBox.Text, viewAttributesDropDown.SelectedItem as string, depthDimensionPictureBox.Text, offsetTypesComboBox.SelectedIndex, depthTypesComboBox.SelectedIndex, orthogonalLineTypesComboBox.SelectedIndex);
+                    SectionViewCreator2 theSections = new SectionViewCreator2(viewTypesComboBox.SelectedIndex, inOutTextBox.Text, offsetTextBox.Text, viewDirectionComboBox.SelectedIndex, depthTextBox.Text, viewAttributesDropDown.SelectedItem as string, depthDimensionPictureBox.Text, offsetTypesComboBox.SelectedIndex, depthTypesComboBox.SelectedIndex, orthogonalLineTypesComboBox.SelectedIndex);
                     theSections.MainForm = this;
                     theSections.CreateSections(true, points, pickedView);
 
@@ -481,7 +481,7 @@ namespace CS_Create_Multiple_Sections_In_Drawings_DR004
 
         private void runPointsPicker()
         {
-            PointsPicker picker = new PointsPicker(this);
+            PointPicker picker = new PointPicker(this);
             picker.PickPoints();
         }
          

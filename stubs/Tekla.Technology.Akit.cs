@@ -1,0 +1,7 @@
+// Stand-in for the CAD program's macro scripting interface (Tekla.Technology.Akit).
+namespace Tekla.Technology.Akit
+{
+    public interface IScript
+    {
+    }
+}

@@ -49,14 +49,10 @@ namespace Tekla.Structures.Geometry3d
     public class CoordinateSystem
     {
         public Point Origin;
-        public Vector AxisX;
-        public Vector AxisY;
 
         public CoordinateSystem(Point origin, Vector axisX, Vector axisY)
         {
             Origin = origin;
-            AxisX = axisX;
-            AxisY = axisY;
         }
     }
 

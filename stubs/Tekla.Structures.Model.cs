@@ -39,15 +39,12 @@ namespace Tekla.Structures.Model
 
     public class TransformationPlane
     {
-        public CoordinateSystem CoordinateSystem;
-
         public TransformationPlane()
         {
         }
 
         public TransformationPlane(CoordinateSystem coordinateSystem)
         {
-            CoordinateSystem = coordinateSystem;
         }
     }
 

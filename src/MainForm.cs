@@ -44,9 +44,8 @@ class PointPicker
                 return;
 
             Tekla.Structures.Drawing.View view = sectionOwner as Tekla.Structures.Drawing.View;
-            // The loop stops one short of Count, so the last picked point is never added; with a
-            // single pick nothing is added and the method returns below.
-            for( int i=0; i< (int)( pointList.Count-1); i++){
+            // Every picked point is added; the closing middle-button click adds none.
+            for( int i=0; i< (int)( pointList.Count); i++){
                 Point p = pointList[ i ];
                 // Only X is kept; Y and Z are zeroed so each point marks a position along the
                 // view's X axis.

@@ -1,9 +1,12 @@
 using System;
+using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using CS_Create_Multiple_Sections_In_Drawings_DR004;
 using Tekla.Structures.Dialog.UIControls;
+using Tekla.Structures.Geometry3d;
 using Xunit;
 
 public class MainFormTests : IDisposable
@@ -65,5 +68,26 @@ public class MainFormTests : IDisposable
 
         Assert.False(form.Visible);
         Assert.DoesNotContain(form, Application.OpenForms.Cast<Form>());
+    }
+
+    [Fact]
+    public void PickAddsEveryPickedPointAlongTheViewsXAxis()
+    {
+        ShowAndWait(form);
+        TextReader input = Console.In;
+        try
+        {
+            Console.SetIn(new StringReader("100 7 3\n250 5 0\n\n"));
+            Field<Button>(form, "button1").PerformClick();
+            while (form.pointsPickerThread.IsAlive)
+                Application.DoEvents();
+        }
+        finally
+        {
+            Console.SetIn(input);
+        }
+
+        List<Point> points = Field<List<Point>>(form, "points");
+        Assert.Equal(new[] { "100 0 0", "250 0 0" }, points.Select(p => p.X + " " + p.Y + " " + p.Z));
     }
 }

@@ -95,7 +95,8 @@ class SectionViewCreator
 
     public void ModifyView()
     {
-        this.sectionView.Modify();
+        if (this.sectionView != null)
+            this.sectionView.Modify();
     }
 
     public View GetCreatedView()
@@ -232,10 +233,10 @@ class SectionViewCreator
                 sectionView.Attributes.Scale = scale;
                 sectionView.Modify();
             }
+            return true;
         }
 
-        // Returns true even when creation fails, so callers cannot tell from this value.
-        return true;
+        return false;
     }
 
     private void optimizeDrawing()

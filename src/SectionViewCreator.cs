@@ -213,10 +213,10 @@ class SectionViewCreator
         if (ScanDirection == SectionViewScanDirrection.NEGATIVE)
             yVecNorm *= -1;
 
-        // The cut line runs through the base point along Y, from the box's max Y to its min Y;
-        // both use absolute values, so a box from Y=-200 to 300 gives a 500 long line.
-        Point startPoint = basePoint + (Point)(yVecNorm * System.Math.Abs(this.objectAABB.MaxPoint.Y));
-        Point endPoint = basePoint - (Point)(yVecNorm * System.Math.Abs(this.objectAABB.MinPoint.Y));
+        // The cut line runs through the base point from the box's far side along yVecNorm to its
+        // near side, so it spans the box wherever the box lies in Y.
+        Point startPoint = basePoint + (Point)(yVecNorm * System.Math.Max(yVecNorm.Y * this.objectAABB.MaxPoint.Y, yVecNorm.Y * this.objectAABB.MinPoint.Y));
+        Point endPoint = basePoint + (Point)(yVecNorm * System.Math.Min(yVecNorm.Y * this.objectAABB.MaxPoint.Y, yVecNorm.Y * this.objectAABB.MinPoint.Y));
 
         SectionMarkBase.SectionMarkAttributes sectionMarkAttributes = new SectionMarkBase.SectionMarkAttributes();
 

@@ -318,7 +318,10 @@ internal class SectionViewCreator2
 				TransformationPlane globalPlane = this.model.GetWorkPlaneHandler().GetCurrentTransformationPlane();
 				this.model.GetWorkPlaneHandler().SetCurrentTransformationPlane(new TransformationPlane(this.View.DisplayCoordinateSystem));
 				this.FindMainPart();
-				this.CreateSectionLines();
+				if (this.mainBeam != null)
+				{
+					this.CreateSectionLines();
+				}
 				this.CreateSectionCreators();
 				if (this.mainBeam != null)
 				{

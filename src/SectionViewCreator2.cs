@@ -571,7 +571,7 @@ internal class SectionViewCreator2
 				RectangleBoundingBox viewBoundingBox = view.GetAxisAlignedBoundingBox();
 				Point viewOrigin = view.DisplayCoordinateSystem.Origin;
 				DrawingCoordinateConverter.Convert(view, sheet, viewOrigin);
-				Point point = view.Origin - frameOrigin - frameOrigin;
+				Point point = view.Origin - frameOrigin;
 				Point offset = new Point(offsetX, 0.0, 0.0);
 				if (this.PlacingDirection == ViewPlacingDirrection.RIGHT)
 				{

@@ -329,15 +329,15 @@ internal class SectionViewCreator2
 					{
 						this.DeleteOldMarks(this.viewObjects);
 					}
-					// created is OR-accumulated. Once any creator reports true, every later
-					// creator also runs the completion, cleanup and attribute steps.
+					// created turns true once any creator reports true. Only a creator that
+					// reports true runs the completion, cleanup and attribute steps.
 					IEnumerator enumerator = this.sectionCreators.GetEnumerator();
 					while (enumerator.MoveNext())
 					{
 						SectionViewCreator creator = enumerator.Current as SectionViewCreator;
-						created |= creator.ComputeBoundingBox();
-						if (created)
+						if (creator.ComputeBoundingBox())
 						{
+							created = true;
 							creator.OnCompleted();
 							creator.Cleanup();
 							if (this.ApplyAttributes)

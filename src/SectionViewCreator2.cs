@@ -371,15 +371,12 @@ internal class SectionViewCreator2
 		this.model = new Model();
 		this.drawingHandler = new DrawingHandler();
 		bool modelConnected = this.model.GetConnectionStatus();
-		if (modelConnected)
+		bool drawingConnected = modelConnected && this.drawingHandler.GetConnectionStatus();
+		if (!drawingConnected)
 		{
-			bool drawingConnected = this.drawingHandler.GetConnectionStatus();
-			if (!drawingConnected)
-			{
-				MessageBox.Show(StringTable.GetString(13816), "", MessageBoxButtons.OK, MessageBoxIcon.Hand);
-				this.isValidDrawing = false;
-				return;
-			}
+			MessageBox.Show(StringTable.GetString(13816), "", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+			this.isValidDrawing = false;
+			return;
 		}
 		this.drawing = this.drawingHandler.GetActiveDrawing();
 		if (this.drawing == null)

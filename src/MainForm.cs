@@ -87,9 +87,9 @@ static class Program
 
         try{
             mainForm.Show( TeklaStructures.MainWindow );
-            // The message loop starts only if the form took focus after being shown over the main
-            // window.
-            if( mainForm.ContainsFocus)
+            // The message loop runs for the form shown over the main window, whether or not it
+            // took focus.
+            if( mainForm.Visible)
                 System.Windows.Forms.Application.Run( mainForm );
         }catch( Exception e){
             try{

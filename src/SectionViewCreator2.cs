@@ -318,13 +318,10 @@ internal class SectionViewCreator2
 				TransformationPlane globalPlane = this.model.GetWorkPlaneHandler().GetCurrentTransformationPlane();
 				this.model.GetWorkPlaneHandler().SetCurrentTransformationPlane(new TransformationPlane(this.View.DisplayCoordinateSystem));
 				this.FindMainPart();
-				if (this.mainBeam != null)
-				{
-					this.CreateSectionLines();
-				}
 				this.CreateSectionCreators();
 				if (this.mainBeam != null)
 				{
+					this.CreateSectionLines();
 					if (this.RemoveOldMarks)
 					{
 						this.DeleteOldMarks(this.viewObjects);

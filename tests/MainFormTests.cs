@@ -40,7 +40,7 @@ public class MainFormTests : IDisposable
         Assert.Equal(new[] { StringTable.GetString(16135), StringTable.GetString(15155) }, new[] { tabs.TabPages[0].Text, tabs.TabPages[1].Text });
         Assert.Equal(4, Field<ImageListComboBox>(form, "viewTypesComboBox").ImageList.Images.Count);
         Assert.True(Field<TextBox>(form, "inOutTextBox").Visible);
-        foreach (string hidden in new[] { "offsetTypeLabel", "offsetTypesComboBox", "depthDimensionLabel", "depthDimensionPictureBox", "depthTypeLabel", "depthTypesComboBox", "orthogonalLineTypeLabel", "orthogonalLineTypesComboBox" })
+        foreach (string hidden in new[] { "offsetTypeLabel", "offsetTypesComboBox", "startLabelLabel", "startLabelTextBox", "depthTypeLabel", "depthTypesComboBox", "orthogonalLineTypeLabel", "orthogonalLineTypesComboBox" })
             Assert.False(Field<Control>(form, hidden).Visible, hidden);
     }
 

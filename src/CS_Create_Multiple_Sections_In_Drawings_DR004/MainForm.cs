@@ -51,8 +51,8 @@ namespace CS_Create_Multiple_Sections_In_Drawings_DR004
         private System.Windows.Forms.Label viewDirectionLabel;
         private System.Windows.Forms.ComboBox viewDirectionComboBox;
         private System.Windows.Forms.TextBox depthTextBox;
-        private System.Windows.Forms.TextBox depthDimensionPictureBox;
-        private System.Windows.Forms.Label depthDimensionLabel;
+        private System.Windows.Forms.TextBox startLabelTextBox;
+        private System.Windows.Forms.Label startLabelLabel;
         private System.Windows.Forms.Label labelVersion;
         private System.Windows.Forms.Label versionCaptionLabel;
         private System.Windows.Forms.ComboBox orthogonalLineTypesComboBox;
@@ -82,7 +82,7 @@ namespace CS_Create_Multiple_Sections_In_Drawings_DR004
             new UIPosition((Form) this, true);
 
             // Initial start label, set before localization and any loaded settings.
-            depthDimensionPictureBox.Text = "0";
+            startLabelTextBox.Text = "0";
             akit = akit_in;
             new UIHelp((Form) this, helpProvider, saveLoad, "CS Create Multiple Sections In Drawings (DR004)");
             points = new List<Point>();
@@ -121,8 +121,8 @@ namespace CS_Create_Multiple_Sections_In_Drawings_DR004
         {
             offsetTypeLabel.Visible = false;
             offsetTypesComboBox.Visible = false;
-            depthDimensionLabel.Visible = false;
-            depthDimensionPictureBox.Visible = false;
+            startLabelLabel.Visible = false;
+            startLabelTextBox.Visible = false;
             depthTypeLabel.Visible = false;
             depthTypesComboBox.Visible = false;
             orthogonalLineTypeLabel.Visible = false;
@@ -151,13 +151,13 @@ namespace CS_Create_Multiple_Sections_In_Drawings_DR004
                 {
                     // The hidden combo boxes are still read here. With no item selected,
                     // SelectedIndex is -1.
-                    SectionViewCreator2 theSections = new SectionViewCreator2(viewTypesComboBox.SelectedIndex, inOutTextBox.Text, offsetTextBox.Text, viewDirectionComboBox.SelectedIndex, depthTextBox.Text, viewAttributesDropDown.SelectedItem as string, depthDimensionPictureBox.Text, offsetTypesComboBox.SelectedIndex, depthTypesComboBox.SelectedIndex, orthogonalLineTypesComboBox.SelectedIndex);
+                    SectionViewCreator2 theSections = new SectionViewCreator2(viewTypesComboBox.SelectedIndex, inOutTextBox.Text, offsetTextBox.Text, viewDirectionComboBox.SelectedIndex, depthTextBox.Text, viewAttributesDropDown.SelectedItem as string, startLabelTextBox.Text, offsetTypesComboBox.SelectedIndex, depthTypesComboBox.SelectedIndex, orthogonalLineTypesComboBox.SelectedIndex);
                     theSections.MainForm = this;
                     theSections.CreateSections(true, points, pickedView);
 
                     // The start label box is overwritten with the next label, upper-cased, so the
                     // next batch carries on from it.
-                    depthDimensionPictureBox.Text = theSections.NextLabel.ToUpper();
+                    startLabelTextBox.Text = theSections.NextLabel.ToUpper();
                 }
             }
         }
@@ -569,9 +569,9 @@ namespace CS_Create_Multiple_Sections_In_Drawings_DR004
         private void offsetTypesComboBox_SelectedIndexChanged(object sender, EventArgs e)
         {
             if (offsetTypesComboBox.SelectedIndex == 0)
-                depthDimensionPictureBox.Enabled = true;
+                startLabelTextBox.Enabled = true;
             else
-                depthDimensionPictureBox.Enabled = false;
+                startLabelTextBox.Enabled = false;
         }
 
         protected override void Dispose(bool disposing)
@@ -597,8 +597,8 @@ namespace CS_Create_Multiple_Sections_In_Drawings_DR004
             this.orthogonalLineTypeLabel = new System.Windows.Forms.Label();
             this.depthTypeLabel = new System.Windows.Forms.Label();
             this.offsetTypeLabel = new System.Windows.Forms.Label();
-            this.depthDimensionPictureBox = new System.Windows.Forms.TextBox();
-            this.depthDimensionLabel = new System.Windows.Forms.Label();
+            this.startLabelTextBox = new System.Windows.Forms.TextBox();
+            this.startLabelLabel = new System.Windows.Forms.Label();
             this.depthTextBox = new System.Windows.Forms.TextBox();
             this.viewDirectionComboBox = new System.Windows.Forms.ComboBox();
             this.viewDirectionLabel = new System.Windows.Forms.Label();
@@ -651,8 +651,8 @@ namespace CS_Create_Multiple_Sections_In_Drawings_DR004
             this.parametersTabPage.Controls.Add(this.orthogonalLineTypeLabel);
             this.parametersTabPage.Controls.Add(this.depthTypeLabel);
             this.parametersTabPage.Controls.Add(this.offsetTypeLabel);
-            this.parametersTabPage.Controls.Add(this.depthDimensionPictureBox);
-            this.parametersTabPage.Controls.Add(this.depthDimensionLabel);
+            this.parametersTabPage.Controls.Add(this.startLabelTextBox);
+            this.parametersTabPage.Controls.Add(this.startLabelLabel);
             this.parametersTabPage.Controls.Add(this.depthTextBox);
             this.parametersTabPage.Controls.Add(this.viewDirectionComboBox);
             this.parametersTabPage.Controls.Add(this.viewDirectionLabel);
@@ -774,27 +774,27 @@ namespace CS_Create_Multiple_Sections_In_Drawings_DR004
             this.offsetTypeLabel.TabIndex = 27;
             this.offsetTypeLabel.Text = StringTable.GetString(14817);
             // 
-            // depthDimensionPictureBox
+            // startLabelTextBox
             // 
-            this.structuresExtender.SetAttributeName(this.depthDimensionPictureBox, StringTable.GetString(14842));
-            this.structuresExtender.SetAttributeTypeName(this.depthDimensionPictureBox, StringTable.GetString(14607));
-            this.structuresExtender.SetBindPropertyName(this.depthDimensionPictureBox, StringTable.GetString(14614));
-            this.depthDimensionPictureBox.Location = new System.Drawing.Point(364, 176);
-            this.depthDimensionPictureBox.Name = StringTable.GetString(14611);
-            this.depthDimensionPictureBox.Size = new System.Drawing.Size(34, 20);
-            this.depthDimensionPictureBox.TabIndex = 22;
+            this.structuresExtender.SetAttributeName(this.startLabelTextBox, StringTable.GetString(14842));
+            this.structuresExtender.SetAttributeTypeName(this.startLabelTextBox, StringTable.GetString(14607));
+            this.structuresExtender.SetBindPropertyName(this.startLabelTextBox, StringTable.GetString(14614));
+            this.startLabelTextBox.Location = new System.Drawing.Point(364, 176);
+            this.startLabelTextBox.Name = StringTable.GetString(14611);
+            this.startLabelTextBox.Size = new System.Drawing.Size(34, 20);
+            this.startLabelTextBox.TabIndex = 22;
             // 
-            // depthDimensionLabel
+            // startLabelLabel
             // 
-            this.structuresExtender.SetAttributeName(this.depthDimensionLabel, null);
-            this.structuresExtender.SetAttributeTypeName(this.depthDimensionLabel, null);
-            this.depthDimensionLabel.AutoSize = true;
-            this.structuresExtender.SetBindPropertyName(this.depthDimensionLabel, null);
-            this.depthDimensionLabel.Location = new System.Drawing.Point(277, 179);
-            this.depthDimensionLabel.Name = StringTable.GetString(14638);
-            this.depthDimensionLabel.Size = new System.Drawing.Size(80, 13);
-            this.depthDimensionLabel.TabIndex = 21;
-            this.depthDimensionLabel.Text = StringTable.GetString(14655);
+            this.structuresExtender.SetAttributeName(this.startLabelLabel, null);
+            this.structuresExtender.SetAttributeTypeName(this.startLabelLabel, null);
+            this.startLabelLabel.AutoSize = true;
+            this.structuresExtender.SetBindPropertyName(this.startLabelLabel, null);
+            this.startLabelLabel.Location = new System.Drawing.Point(277, 179);
+            this.startLabelLabel.Name = StringTable.GetString(14638);
+            this.startLabelLabel.Size = new System.Drawing.Size(80, 13);
+            this.startLabelLabel.TabIndex = 21;
+            this.startLabelLabel.Text = StringTable.GetString(14655);
             // 
             // depthTextBox
             // 

@@ -53,7 +53,7 @@ public class AttributeFilesTests : IDisposable
         ComboBox attributes = MainFormTests.Field<ComboBox>(form, "viewAttributesDropDown");
         Assert.Equal(new object[] { "", "a", "b" }, attributes.Items.Cast<object>());
         Assert.Equal(0, attributes.SelectedIndex);
-        Assert.Equal(0, MainFormTests.Field<ComboBox>(form, "viewDirectionComboBox").SelectedIndex);
+        Assert.Equal(0, MainFormTests.Field<ComboBox>(form, "scaleSourceComboBox").SelectedIndex);
     }
 
     [Fact]

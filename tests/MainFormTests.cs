@@ -45,16 +45,16 @@ public class MainFormTests : IDisposable
     }
 
     [Fact]
-    public void TheDepthBoxIsEnabledOnlyForTheThirdDirection()
+    public void TheScaleBoxIsEnabledOnlyForTheThirdScaleSource()
     {
         ShowAndWait(form);
-        ComboBox direction = Field<ComboBox>(form, "viewDirectionComboBox");
-        TextBox depth = Field<TextBox>(form, "depthTextBox");
+        ComboBox scaleSource = Field<ComboBox>(form, "scaleSourceComboBox");
+        TextBox scale = Field<TextBox>(form, "scaleTextBox");
 
-        direction.SelectedIndex = 2;
-        Assert.True(depth.Enabled);
-        direction.SelectedIndex = 1;
-        Assert.False(depth.Enabled);
+        scaleSource.SelectedIndex = 2;
+        Assert.True(scale.Enabled);
+        scaleSource.SelectedIndex = 1;
+        Assert.False(scale.Enabled);
     }
 
     [Fact]

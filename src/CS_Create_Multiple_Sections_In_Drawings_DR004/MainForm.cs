@@ -48,9 +48,9 @@ namespace CS_Create_Multiple_Sections_In_Drawings_DR004
         private System.Windows.Forms.PictureBox inOutPictureBox;
         private System.Windows.Forms.Label viewAttributesLabel;
         private System.Windows.Forms.ComboBox viewAttributesDropDown;
-        private System.Windows.Forms.Label viewDirectionLabel;
-        private System.Windows.Forms.ComboBox viewDirectionComboBox;
-        private System.Windows.Forms.TextBox depthTextBox;
+        private System.Windows.Forms.Label scaleSourceLabel;
+        private System.Windows.Forms.ComboBox scaleSourceComboBox;
+        private System.Windows.Forms.TextBox scaleTextBox;
         private System.Windows.Forms.TextBox startLabelTextBox;
         private System.Windows.Forms.Label startLabelLabel;
         private System.Windows.Forms.Label labelVersion;
@@ -151,7 +151,7 @@ namespace CS_Create_Multiple_Sections_In_Drawings_DR004
                 {
                     // The hidden combo boxes are still read here. With no item selected,
                     // SelectedIndex is -1.
-                    SectionViewCreator2 theSections = new SectionViewCreator2(viewTypesComboBox.SelectedIndex, inOutTextBox.Text, offsetTextBox.Text, viewDirectionComboBox.SelectedIndex, depthTextBox.Text, viewAttributesDropDown.SelectedItem as string, startLabelTextBox.Text, offsetTypesComboBox.SelectedIndex, depthTypesComboBox.SelectedIndex, orthogonalLineTypesComboBox.SelectedIndex);
+                    SectionViewCreator2 theSections = new SectionViewCreator2(viewTypesComboBox.SelectedIndex, inOutTextBox.Text, offsetTextBox.Text, scaleSourceComboBox.SelectedIndex, scaleTextBox.Text, viewAttributesDropDown.SelectedItem as string, startLabelTextBox.Text, offsetTypesComboBox.SelectedIndex, depthTypesComboBox.SelectedIndex, orthogonalLineTypesComboBox.SelectedIndex);
                     theSections.MainForm = this;
                     theSections.CreateSections(true, points, pickedView);
 
@@ -191,9 +191,9 @@ namespace CS_Create_Multiple_Sections_In_Drawings_DR004
             if (!fillViewAttributeDropDown())
                 return false;
 
-            // Selecting the first direction also fires the change handler, which sets the depth
+            // Selecting the first scale source also fires the change handler, which sets the scale
             // box state.
-            viewDirectionComboBox.SelectedIndex = 0;
+            scaleSourceComboBox.SelectedIndex = 0;
 
             return true;
         }
@@ -553,14 +553,14 @@ namespace CS_Create_Multiple_Sections_In_Drawings_DR004
         }
 
         /// <summary>
-        /// Depth can be edited only for the third direction (index 2).
+        /// The scale can be typed only for the third scale source (index 2), the user's value.
         /// </summary>
-        private void viewDirectionComboBox_SelectedValueChanged(object sender, EventArgs e)
+        private void scaleSourceComboBox_SelectedValueChanged(object sender, EventArgs e)
         {
-            if (viewDirectionComboBox.SelectedIndex == 2)
-                depthTextBox.Enabled = true;
+            if (scaleSourceComboBox.SelectedIndex == 2)
+                scaleTextBox.Enabled = true;
             else
-                depthTextBox.Enabled = false;
+                scaleTextBox.Enabled = false;
         }
 
         /// <summary>
@@ -599,9 +599,9 @@ namespace CS_Create_Multiple_Sections_In_Drawings_DR004
             this.offsetTypeLabel = new System.Windows.Forms.Label();
             this.startLabelTextBox = new System.Windows.Forms.TextBox();
             this.startLabelLabel = new System.Windows.Forms.Label();
-            this.depthTextBox = new System.Windows.Forms.TextBox();
-            this.viewDirectionComboBox = new System.Windows.Forms.ComboBox();
-            this.viewDirectionLabel = new System.Windows.Forms.Label();
+            this.scaleTextBox = new System.Windows.Forms.TextBox();
+            this.scaleSourceComboBox = new System.Windows.Forms.ComboBox();
+            this.scaleSourceLabel = new System.Windows.Forms.Label();
             this.viewAttributesLabel = new System.Windows.Forms.Label();
             this.viewAttributesDropDown = new System.Windows.Forms.ComboBox();
             this.inOutPictureBox = new System.Windows.Forms.PictureBox();
@@ -653,9 +653,9 @@ namespace CS_Create_Multiple_Sections_In_Drawings_DR004
             this.parametersTabPage.Controls.Add(this.offsetTypeLabel);
             this.parametersTabPage.Controls.Add(this.startLabelTextBox);
             this.parametersTabPage.Controls.Add(this.startLabelLabel);
-            this.parametersTabPage.Controls.Add(this.depthTextBox);
-            this.parametersTabPage.Controls.Add(this.viewDirectionComboBox);
-            this.parametersTabPage.Controls.Add(this.viewDirectionLabel);
+            this.parametersTabPage.Controls.Add(this.scaleTextBox);
+            this.parametersTabPage.Controls.Add(this.scaleSourceComboBox);
+            this.parametersTabPage.Controls.Add(this.scaleSourceLabel);
             this.parametersTabPage.Controls.Add(this.viewAttributesLabel);
             this.parametersTabPage.Controls.Add(this.viewAttributesDropDown);
             this.parametersTabPage.Controls.Add(this.inOutPictureBox);
@@ -796,41 +796,41 @@ namespace CS_Create_Multiple_Sections_In_Drawings_DR004
             this.startLabelLabel.TabIndex = 21;
             this.startLabelLabel.Text = StringTable.GetString(14655);
             // 
-            // depthTextBox
+            // scaleTextBox
             // 
-            this.structuresExtender.SetAttributeName(this.depthTextBox, StringTable.GetString(14665));
-            this.structuresExtender.SetAttributeTypeName(this.depthTextBox, StringTable.GetString(15874));
-            this.structuresExtender.SetBindPropertyName(this.depthTextBox, null);
-            this.depthTextBox.Location = new System.Drawing.Point(580, 140);
-            this.depthTextBox.Name = StringTable.GetString(14685);
-            this.depthTextBox.Size = new System.Drawing.Size(53, 20);
-            this.depthTextBox.TabIndex = 20;
+            this.structuresExtender.SetAttributeName(this.scaleTextBox, StringTable.GetString(14665));
+            this.structuresExtender.SetAttributeTypeName(this.scaleTextBox, StringTable.GetString(15874));
+            this.structuresExtender.SetBindPropertyName(this.scaleTextBox, null);
+            this.scaleTextBox.Location = new System.Drawing.Point(580, 140);
+            this.scaleTextBox.Name = StringTable.GetString(14685);
+            this.scaleTextBox.Size = new System.Drawing.Size(53, 20);
+            this.scaleTextBox.TabIndex = 20;
             // 
-            // viewDirectionComboBox
+            // scaleSourceComboBox
             // 
-            this.structuresExtender.SetAttributeName(this.viewDirectionComboBox, StringTable.GetString(14710));
-            this.structuresExtender.SetAttributeTypeName(this.viewDirectionComboBox, StringTable.GetString(15874));
-            this.structuresExtender.SetBindPropertyName(this.viewDirectionComboBox, StringTable.GetString(15882));
-            this.viewDirectionComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.viewDirectionComboBox.FormattingEnabled = true;
-            this.viewDirectionComboBox.Items.AddRange(new object[] { StringTable.GetString(14713), StringTable.GetString(14480), StringTable.GetString(14520) });
-            this.viewDirectionComboBox.Location = new System.Drawing.Point(370, 140);
-            this.viewDirectionComboBox.Name = StringTable.GetString(14531);
-            this.viewDirectionComboBox.Size = new System.Drawing.Size(200, 21);
-            this.viewDirectionComboBox.TabIndex = 19;
-            this.viewDirectionComboBox.SelectedValueChanged += new System.EventHandler(this.viewDirectionComboBox_SelectedValueChanged);
+            this.structuresExtender.SetAttributeName(this.scaleSourceComboBox, StringTable.GetString(14710));
+            this.structuresExtender.SetAttributeTypeName(this.scaleSourceComboBox, StringTable.GetString(15874));
+            this.structuresExtender.SetBindPropertyName(this.scaleSourceComboBox, StringTable.GetString(15882));
+            this.scaleSourceComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.scaleSourceComboBox.FormattingEnabled = true;
+            this.scaleSourceComboBox.Items.AddRange(new object[] { StringTable.GetString(14713), StringTable.GetString(14480), StringTable.GetString(14520) });
+            this.scaleSourceComboBox.Location = new System.Drawing.Point(370, 140);
+            this.scaleSourceComboBox.Name = StringTable.GetString(14531);
+            this.scaleSourceComboBox.Size = new System.Drawing.Size(200, 21);
+            this.scaleSourceComboBox.TabIndex = 19;
+            this.scaleSourceComboBox.SelectedValueChanged += new System.EventHandler(this.scaleSourceComboBox_SelectedValueChanged);
             // 
-            // viewDirectionLabel
+            // scaleSourceLabel
             // 
-            this.structuresExtender.SetAttributeName(this.viewDirectionLabel, null);
-            this.structuresExtender.SetAttributeTypeName(this.viewDirectionLabel, null);
-            this.viewDirectionLabel.AutoSize = true;
-            this.structuresExtender.SetBindPropertyName(this.viewDirectionLabel, null);
-            this.viewDirectionLabel.Location = new System.Drawing.Point(367, 121);
-            this.viewDirectionLabel.Name = StringTable.GetString(14559);
-            this.viewDirectionLabel.Size = new System.Drawing.Size(56, 13);
-            this.viewDirectionLabel.TabIndex = 18;
-            this.viewDirectionLabel.Text = StringTable.GetString(14568);
+            this.structuresExtender.SetAttributeName(this.scaleSourceLabel, null);
+            this.structuresExtender.SetAttributeTypeName(this.scaleSourceLabel, null);
+            this.scaleSourceLabel.AutoSize = true;
+            this.structuresExtender.SetBindPropertyName(this.scaleSourceLabel, null);
+            this.scaleSourceLabel.Location = new System.Drawing.Point(367, 121);
+            this.scaleSourceLabel.Name = StringTable.GetString(14559);
+            this.scaleSourceLabel.Size = new System.Drawing.Size(56, 13);
+            this.scaleSourceLabel.TabIndex = 18;
+            this.scaleSourceLabel.Text = StringTable.GetString(14568);
             // 
             // viewAttributesLabel
             // 

@@ -78,7 +78,7 @@ public class MainFormTests : IDisposable
         try
         {
             Console.SetIn(new StringReader("100 7 3\n250 5 0\n\n"));
-            Field<Button>(form, "button1").PerformClick();
+            Field<Button>(form, "pickButton").PerformClick();
             while (form.pointsPickerThread.IsAlive)
                 Application.DoEvents();
         }

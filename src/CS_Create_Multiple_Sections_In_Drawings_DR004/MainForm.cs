@@ -36,8 +36,8 @@ namespace CS_Create_Multiple_Sections_In_Drawings_DR004
         private System.Windows.Forms.TabControl tabControl;
         private System.Windows.Forms.TabPage parametersTabPage;
         private System.Windows.Forms.TabPage aboutTabPage;
-        private System.Windows.Forms.Button button2;
-        private System.Windows.Forms.Button button1;
+        private System.Windows.Forms.Button closeButton;
+        private System.Windows.Forms.Button pickButton;
         private System.Windows.Forms.HelpProvider helpProvider;
         private System.Windows.Forms.Label aboutLabel;
         private System.Windows.Forms.PictureBox logoPictureBox;
@@ -489,7 +489,7 @@ namespace CS_Create_Multiple_Sections_In_Drawings_DR004
         /// Every click empties the point list. A new picker thread starts only when none is
         /// running. A click while picking only clears the list, and the running picker keeps going.
         /// </summary>
-        private void button1_Click(object sender, EventArgs e)
+        private void pickButton_Click(object sender, EventArgs e)
         {
             points.Clear();
 
@@ -500,7 +500,7 @@ namespace CS_Create_Multiple_Sections_In_Drawings_DR004
             }
         }
 
-        private void button2_Click(object sender, EventArgs e)
+        private void closeButton_Click(object sender, EventArgs e)
         {
             Application.Exit();
         }
@@ -615,8 +615,8 @@ namespace CS_Create_Multiple_Sections_In_Drawings_DR004
             this.logoPictureBox = new System.Windows.Forms.PictureBox();
             this.aboutLabel = new System.Windows.Forms.Label();
             this.helpProvider = new System.Windows.Forms.HelpProvider();
-            this.button2 = new System.Windows.Forms.Button();
-            this.button1 = new System.Windows.Forms.Button();
+            this.closeButton = new System.Windows.Forms.Button();
+            this.pickButton = new System.Windows.Forms.Button();
             this.saveLoad = new Tekla.Structures.Dialog.UIControls.SaveLoad();
             this.tabControl.SuspendLayout();
             this.parametersTabPage.SuspendLayout();
@@ -978,33 +978,33 @@ namespace CS_Create_Multiple_Sections_In_Drawings_DR004
             this.aboutLabel.TabIndex = 1;
             this.aboutLabel.Text = StringTable.GetString(15054);
             // 
-            // button2
+            // closeButton
             // 
-            this.button2.Anchor = System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left;
-            this.structuresExtender.SetAttributeName(this.button2, null);
-            this.structuresExtender.SetAttributeTypeName(this.button2, null);
-            this.structuresExtender.SetBindPropertyName(this.button2, null);
-            this.button2.Location = new System.Drawing.Point(568, 341);
-            this.button2.Name = StringTable.GetString(15056);
-            this.button2.Size = new System.Drawing.Size(90, 40);
-            this.button2.TabIndex = 6;
-            this.button2.Text = StringTable.GetString(15078);
-            this.button2.UseVisualStyleBackColor = true;
-            this.button2.Click += new System.EventHandler(this.button2_Click);
+            this.closeButton.Anchor = System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left;
+            this.structuresExtender.SetAttributeName(this.closeButton, null);
+            this.structuresExtender.SetAttributeTypeName(this.closeButton, null);
+            this.structuresExtender.SetBindPropertyName(this.closeButton, null);
+            this.closeButton.Location = new System.Drawing.Point(568, 341);
+            this.closeButton.Name = StringTable.GetString(15056);
+            this.closeButton.Size = new System.Drawing.Size(90, 40);
+            this.closeButton.TabIndex = 6;
+            this.closeButton.Text = StringTable.GetString(15078);
+            this.closeButton.UseVisualStyleBackColor = true;
+            this.closeButton.Click += new System.EventHandler(this.closeButton_Click);
             // 
-            // button1
+            // pickButton
             // 
-            this.button1.Anchor = System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left;
-            this.structuresExtender.SetAttributeName(this.button1, null);
-            this.structuresExtender.SetAttributeTypeName(this.button1, null);
-            this.structuresExtender.SetBindPropertyName(this.button1, null);
-            this.button1.Location = new System.Drawing.Point(12, 343);
-            this.button1.Name = StringTable.GetString(15082);
-            this.button1.Size = new System.Drawing.Size(93, 36);
-            this.button1.TabIndex = 5;
-            this.button1.Text = StringTable.GetString(15101);
-            this.button1.UseVisualStyleBackColor = true;
-            this.button1.Click += new System.EventHandler(this.button1_Click);
+            this.pickButton.Anchor = System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left;
+            this.structuresExtender.SetAttributeName(this.pickButton, null);
+            this.structuresExtender.SetAttributeTypeName(this.pickButton, null);
+            this.structuresExtender.SetBindPropertyName(this.pickButton, null);
+            this.pickButton.Location = new System.Drawing.Point(12, 343);
+            this.pickButton.Name = StringTable.GetString(15082);
+            this.pickButton.Size = new System.Drawing.Size(93, 36);
+            this.pickButton.TabIndex = 5;
+            this.pickButton.Text = StringTable.GetString(15101);
+            this.pickButton.UseVisualStyleBackColor = true;
+            this.pickButton.Click += new System.EventHandler(this.pickButton_Click);
             // 
             // saveLoad
             // 
@@ -1030,8 +1030,8 @@ namespace CS_Create_Multiple_Sections_In_Drawings_DR004
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             this.structuresExtender.SetBindPropertyName(this, null);
             this.ClientSize = new System.Drawing.Size(670, 389);
-            this.Controls.Add(this.button1);
-            this.Controls.Add(this.button2);
+            this.Controls.Add(this.pickButton);
+            this.Controls.Add(this.closeButton);
             this.Controls.Add(this.tabControl);
             this.Controls.Add(this.saveLoad);
             this.Icon = (System.Drawing.Icon)resources.GetObject(StringTable.GetString(14856));

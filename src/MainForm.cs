@@ -45,7 +45,7 @@ class PointPicker
 
             Tekla.Structures.Drawing.View view = sectionOwner as Tekla.Structures.Drawing.View;
             // Every picked point is added; the closing middle-button click adds none.
-            for( int i=0; i< (int)( pointList.Count); i++){
+            for( int i=0; i< pointList.Count; i++){
                 Point p = pointList[ i ];
                 // Only X is kept; Y and Z are zeroed so each point marks a position along the
                 // view's X axis.

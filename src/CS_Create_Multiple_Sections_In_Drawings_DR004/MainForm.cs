@@ -79,12 +79,12 @@ namespace CS_Create_Multiple_Sections_In_Drawings_DR004
             this.InitializeComponent();
 
             base.InitializeForm();
-            new UIPosition((Form) this, true);
+            new UIPosition(this, true);
 
             // Initial start label, set before localization and any loaded settings.
             startLabelTextBox.Text = "0";
             akit = akit_in;
-            new UIHelp((Form) this, helpProvider, saveLoad, "CS Create Multiple Sections In Drawings (DR004)");
+            new UIHelp(this, helpProvider, saveLoad, "CS Create Multiple Sections In Drawings (DR004)");
             points = new List<Point>();
             addPickedPointDelegate = new MainForm.AddPickedPoint(this.AddPoints);
             // If creating or registering the exit event throws, the error is swallowed and
@@ -207,10 +207,7 @@ namespace CS_Create_Multiple_Sections_In_Drawings_DR004
             bool ret = GetAttributeFilesNames(DrawingViewAttributeFileExtension, attributeFilesNames);
             if (!ret)
             {
-                string messageText = localization.GetText("PathsStringError") + Separator.NEWLINE + Separator.NEWLINE;
-                MessageBoxButtons messageButtons = MessageBoxButtons.OK;
-                MessageBoxIcon messageIcon = MessageBoxIcon.Error;
-                ShowMessageBox(messageText, messageButtons, messageIcon);
+                ShowMessageBox(localization.GetText("PathsStringError") + Separator.NEWLINE + Separator.NEWLINE, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return false;
             }
             else
@@ -226,8 +223,7 @@ namespace CS_Create_Multiple_Sections_In_Drawings_DR004
                 }
                 attributeFilesNames.Insert(0, "");
 
-                string[] attributeFilesArray = attributeFilesNames.ToArray();
-                this.viewAttributesDropDown.Items.AddRange(attributeFilesArray);
+                this.viewAttributesDropDown.Items.AddRange(attributeFilesNames.ToArray());
 
                 // Falls back to index 0, the empty entry, when the previous name is not in the
                 // list.
@@ -452,13 +448,9 @@ namespace CS_Create_Multiple_Sections_In_Drawings_DR004
         /// </summary>
         private void comboBoxImagesSizeDrawItem(DrawItemEventArgs e, Bitmap[] bitmaps)
         {
-            int index = e.Index;
-            int indexTestValue = 0;
-            if (index >= indexTestValue)
+            if (e.Index >= 0)
             {
-                int speedIndex = e.Index;
-                int bitmapsListSize = bitmaps.Length;
-                if (speedIndex < bitmapsListSize)
+                if (e.Index < bitmaps.Length)
                 {
                     if ((e.State & DrawItemState.Disabled) == DrawItemState.Disabled
                         || (e.State & DrawItemState.ComboBoxEdit) == DrawItemState.ComboBoxEdit)

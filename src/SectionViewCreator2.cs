@@ -441,8 +441,7 @@ internal class SectionViewCreator2
 		try
 		{
 			double symbolHeight = 10.0;
-			double scale = 1.0;
-			scale = view.Attributes.Scale;
+			double scale = view.Attributes.Scale;
 			Symbol firstSymbol = null;
 			Symbol secondSymbol = null;
 			Point startPoint = line.Point1;
@@ -451,15 +450,15 @@ internal class SectionViewCreator2
 			{
 				// Symbols are pushed out by half the symbol height times the view scale. A height
 				// of 10 at scale 20 gives 100 model units. The flipped case mirrors the X offset.
-				startPoint += new Point(1.0 * symbolHeight / 2.0 * scale, symbolHeight / 2.0 * scale, 0.0);
-				endPoint += new Point(1.0 * symbolHeight / 2.0 * scale, -1.0 * (symbolHeight / 2.0 * scale), 0.0);
+				startPoint += new Point(symbolHeight / 2.0 * scale, symbolHeight / 2.0 * scale, 0.0);
+				endPoint += new Point(symbolHeight / 2.0 * scale, -(symbolHeight / 2.0 * scale), 0.0);
 				firstSymbol = new Symbol(view, startPoint, new SymbolInfo(StringTable.GetString(13454), 3));
 				secondSymbol = new Symbol(view, endPoint, new SymbolInfo(StringTable.GetString(13454), 1));
 			}
 			else
 			{
-				startPoint += new Point(-1.0 * symbolHeight / 2.0 * scale, symbolHeight / 2.0 * scale, 0.0);
-				endPoint += new Point(-1.0 * symbolHeight / 2.0 * scale, -1.0 * (symbolHeight / 2.0 * scale), 0.0);
+				startPoint += new Point(-(symbolHeight / 2.0 * scale), symbolHeight / 2.0 * scale, 0.0);
+				endPoint += new Point(-(symbolHeight / 2.0 * scale), -(symbolHeight / 2.0 * scale), 0.0);
 				firstSymbol = new Symbol(view, startPoint, new SymbolInfo(StringTable.GetString(13454), 2));
 				secondSymbol = new Symbol(view, endPoint, new SymbolInfo(StringTable.GetString(13454), 0));
 			}
@@ -505,7 +504,7 @@ internal class SectionViewCreator2
 		}
 		else
 		{
-			identifier = (this.drawing as CastUnitDrawing).CastUnitIdentifier;
+			identifier = castUnitDrawing.CastUnitIdentifier;
 		}
 		Beam beam = ((Assembly)this.model.SelectModelObject(identifier)).GetMainPart() as Beam;
 		if (beam != null)
@@ -609,8 +608,7 @@ internal class SectionViewCreator2
 			// Every creator shares this drawing's object enumerator and takes the next label,
 			// advancing the label index.
 			SectionViewCreator creator = new SectionViewCreator(this.model, this.drawing, this);
-			Point value = this.sectionPoints[index];
-			creator.basePoint = value;
+			creator.basePoint = this.sectionPoints[index];
 			creator.drawingObjects = this.viewObjects;
 			creator.ViewName = this.GetLabel(true);
 			this.sectionCreators.Add(creator);

@@ -39,7 +39,7 @@ class SectionViewCreator
         this.sectionViewList = new ArrayList();
     }
 
-    public string ModelName { get { return settings.ViewName; } set { this.settings.ViewName = value; } }
+    public string AttributeFileName { get { return settings.ViewName; } set { this.settings.ViewName = value; } }
     public View SourceView { get { return settings.View; } }
     public double BottomOffset { get { return settings.HorizontalGap; } }
     public double TopOffset { get { return settings.VerticalGap; } }
@@ -107,7 +107,7 @@ class SectionViewCreator
     public bool TryFindModelFile(Model model, string selection, string module, bool bShowError, ref string path)
     {
         // The file name is the selection, a separator and the module suffix.
-        string selec1 = selection + StringTable.GetString(15466) + module;
+        string fileName = selection + StringTable.GetString(15466) + module;
         bool found = false;
 
         //look first on model path;
@@ -119,7 +119,7 @@ class SectionViewCreator
         {
             advDIRS += StringTable.GetString(16294);
         }
-        string fullPath = advDIRS + StringTable.GetString(13736) + selec1;
+        string fullPath = advDIRS + StringTable.GetString(13736) + fileName;
         found = File.Exists(fullPath);
         if (found)
         {
@@ -152,7 +152,7 @@ class SectionViewCreator
                     {
                         advDIRS += StringTable.GetString(16294);
                     }
-                    fullPath = advDIRS + selec1;
+                    fullPath = advDIRS + fileName;
                     found = File.Exists(fullPath);
                     if (found)
                     {
@@ -220,7 +220,7 @@ class SectionViewCreator
 
         SectionMarkBase.SectionMarkAttributes sectionMarkAttributes = new SectionMarkBase.SectionMarkAttributes();
 
-        if (Tekla.Structures.Drawing.View.CreateSectionView(view, startPoint, endPoint, new Point(), TopOffset, BottomOffset, new Tekla.Structures.Drawing.View.ViewAttributes(ModelName), sectionMarkAttributes, out sectionView, out sectionMark))
+        if (Tekla.Structures.Drawing.View.CreateSectionView(view, startPoint, endPoint, new Point(), TopOffset, BottomOffset, new Tekla.Structures.Drawing.View.ViewAttributes(AttributeFileName), sectionMarkAttributes, out sectionView, out sectionMark))
         {
             // For the advanced-option source the created view keeps its scale; otherwise it starts
             // from the source view's scale.
